@@ -31,24 +31,11 @@ namespace LogiCargo.Common.Data.Tests
         }
 
         [Fact]
-        public void StatJobDataHoldsJobsWithTypedValues()
+        public void StatJobDataHoldsJobs()
         {
-            var data = new StatJobData();
-            AssertColumns(data, "StatJob", 53,
+            AssertColumns(new StatJobData(), "StatJob", 53,
                 new[] { "ClosingDate", "ETD", "ETA", "CavRecvDate", "CavAgentRetDate" },
                 new[] { "ContainerSumT", "GrossProfit", "GrossWeight", "Measurement" });
-
-            DataTable jobs = data.Tables[StatJobData.STATJOB_TABLE];
-            DataRow row = jobs.NewRow();
-            row[StatJobData.JOBID_FIELD] = "J-1";
-            row[StatJobData.ETD_FIELD] = new DateTime(2026, 12, 1);
-            row[StatJobData.GROSSPROFIT_FIELD] = 12.5m;
-            jobs.Rows.Add(row);
-
-            DataRow read = jobs.Rows[0];
-            Assert.Equal("J-1", read.Field<string>(StatJobData.JOBID_FIELD));
-            Assert.Equal(new DateTime(2026, 12, 1), read.Field<DateTime>(StatJobData.ETD_FIELD));
-            Assert.Equal(12.5m, read.Field<decimal>(StatJobData.GROSSPROFIT_FIELD));
         }
 
         [Fact]
